@@ -1,0 +1,13 @@
+using GALDALIA.AppStoreManager.Plugin.Common;
+using GALDALIA.Basic.Util;
+using GALDALIA.Plugin.Core;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+namespace GALDALIA.AppStoreManager.Plugin
+{
+    /// <summary>
+    /// Callback with no arguments, invoked to rebuild the app menu.
+    /// </summary>
+    public delegate void ReloadAppMenu();
+}

@@ -1,0 +1,7 @@
+namespace GALDALIA.SmartCoding.Plugin.UserControls
+{
+    /// <summary>
+    /// 事件分页代理
+    /// </summary>
+    public delegate void EventPagingHandler();
+}
