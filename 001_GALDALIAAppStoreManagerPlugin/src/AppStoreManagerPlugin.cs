@@ -1,5 +1,4 @@
 using GALDALIA.AppStoreManager.Plugin.Common;
-using GALDALIA.Basic.Util;
 using GALDALIA.Plugin.Core;
 using System.Security.Cryptography;
 using System.Windows.Forms;
