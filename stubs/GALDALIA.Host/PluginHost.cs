@@ -30,6 +30,7 @@ namespace GALDALIA.Host
         public string DiskNo { get; set; }
         public string TaxNo { get; set; }
         public SysLog SysLog { get; }
+        public SysSqlite SysSqlite { get; } = new SysSqlite();
         public UserConfigsManager UserConfigsManager { get; }
         public HttpAppStore HttpAppStore { get; }
 

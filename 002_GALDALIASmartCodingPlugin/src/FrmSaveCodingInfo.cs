@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace GALDALIA.SmartCoding.Plugin
+{
+    /// <summary>
+    /// 保存优化确认窗体
+    /// </summary>
+    public partial class FrmSaveCodingInfo : Form
+    {
+        /// <summary>
+        /// 确认保存事件，参数为是否忽略未处理的商品
+        /// </summary>
+        public event SaveCallBackHandler SaveCallBackEvent;
+
+        /// <summary>
+        /// 提示信息
+        /// </summary>
+        public string Message
+        {
+            get { return lblMessage.Text; }
+            set { lblMessage.Text = value; }
+        }
+
+        public FrmSaveCodingInfo()
+        {
+            InitializeComponent();
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            SaveCallBackEvent?.Invoke(chkIgnore.Checked);
+            this.Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
