@@ -20,10 +20,8 @@ namespace Aliyun.OSS
         }
     }
 
-    public class OssObject : IDisposable
+    public class OssObject
     {
         public Stream Content { get; internal set; }
-
-        public void Dispose() => Content?.Dispose();
     }
 }
