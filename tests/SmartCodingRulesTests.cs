@@ -1,4 +1,5 @@
 using GALDALIA.Host;
+using GALDALIA.SmartCoding.Plugin;
 using GALDALIA.SmartCoding.Plugin.Common;
 using GALDALIA.SmartCoding.Plugin.Model;
 using GALDALIA.SmartCoding.Plugin.UserControls;
@@ -7,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Xunit;
 
@@ -196,6 +198,46 @@ namespace GALDALIA.Tests
 
             Assert.Equal("商品不存在", reply.Tables["row"].Rows[0]["failinfo"]);
             Assert.Empty(bad.Tables);
+        }
+
+        [Fact]
+        public void CheckCodingResult_StoresOnlyAMismatchWithAKnownRateAndSetsItsPolicy()
+        {
+            SqliteUtil.InitDb();
+            var table = new DataTable();
+            table.Columns.Add("SPBM");
+            table.Columns.Add("ZZSSL");
+            table.Rows.Add("1090101", "13%、9%");
+            table.Rows.Add("6010000", "0%");
+            TaxListInstance.Instance.TaxCodeList = table;
+            var window = new FrmGoodsList();
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(FrmGoodsList).GetField("queueId", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Queue);
+            typeof(FrmGoodsList).GetField("checkList", flags).SetValue(window, new List<GoodsInfo>
+            {
+                Goods("1", "1090101"), Goods("2", ""), Goods("3", ""),
+                new GoodsInfo { GoodsId = "4", GoodsName = "商品4", TaxCode = "", IsDiscount = "是", DiscountType = "简易征收", Mslx = "出口免税或其他免税优惠政策" }
+            });
+            Action<string, string> check = (id, code) => typeof(FrmGoodsList).GetMethod("CheckCodingResult", flags).Invoke(window, new object[]
+            {
+                new SmartCodingResult { Name = "商品" + id, Recommendations = new List<TaxCodingInfo> { new TaxCodingInfo { Code = code }, new TaxCodingInfo { Code = "1090101" } } }
+            });
+            try
+            {
+                check("1", "6010000");
+                check("2", "9999999");
+                check("3", "6010000");
+                check("4", "1090101");
+
+                var rows = Query("select Id, NewTaxCode, NewTaxRate, NewIsDiscount, NewDiscountType, Newmslx from T_CodingInfo order by Id").Rows;
+                Assert.Equal(new object[] { "3", "6010000", "0", "1", "不征税", "2" }, rows[0].ItemArray);
+                Assert.Equal(new object[] { "4", "1090101", "0.13", "是", "简易征收", "出口免税或其他免税优惠政策" }, rows[1].ItemArray);
+                Assert.Equal(2, rows.Count);
+            }
+            finally
+            {
+                TaxListInstance.Instance.TaxCodeList = new DataTable();
+            }
         }
 
         [Fact]

@@ -39,16 +39,17 @@ namespace GALDALIA.Tests
         protected string ReadLog() => File.ReadAllText(Path.Combine(AppDataPath, "BWBC", "Logs", "SysLog.log"));
 
         /// <summary>
-        /// Runs the action, closing every modal dialog it opens; returns the dialogs' texts.
+        /// Runs the action, closing every modal dialog it opens (or those <paramref name="close"/> picks); returns
+        /// the dialogs' texts.
         /// </summary>
-        protected static List<string> CloseDialogs(Action action)
+        protected static List<string> CloseDialogs(Action action, Func<Form, bool> close = null)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && (close == null || close(f))).ToList())
                     {
                         texts.Add(string.Join(" ", Find<Label>(form).Select(l => l.Text)));
                         form.Close();

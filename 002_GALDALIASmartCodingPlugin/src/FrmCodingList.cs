@@ -108,7 +108,7 @@ namespace GALDALIA.SmartCoding.Plugin
         /// <param name="e"></param>
         private void FrmCodingList_Load(object sender, EventArgs e)
         {
-            logHelper = hostPlguin.Syslog;
+            logHelper = hostPlguin.SysLog;
             LoadCodingData();
             smartCodingPlugin = hostPlguin.HttpSmartCoding;
             buriedPointPlugin = hostPlguin.BuriedPoint;

@@ -525,6 +525,7 @@ namespace GALDALIA.SmartCoding.Plugin
                 bwpIp = string.IsNullOrEmpty(config.RemoteIP) ? "127.0.0.1" : config.RemoteIP;
                 bwpPort = string.IsNullOrEmpty(config.InvoiceUdpPort) ? 6666 : Convert.ToInt32(config.InvoiceUdpPort);
                 localPort = string.IsNullOrEmpty(config.LocalUdpPort) ? 10001 : Convert.ToInt32(config.LocalUdpPort);
+                udpClient.StartListen(localPort, RecevieUdpMessage);
                 // The tax list is loaded before the first request because CheckCodingResult reads
                 // tax rates from it.
                 LoadTaxCodeTree();
@@ -546,6 +547,7 @@ namespace GALDALIA.SmartCoding.Plugin
         private void pboxClose_Click(object sender, EventArgs e)
         {
             IUdpChannelPlugin udpClient = hostPlguin.UdpClient;
+            udpClient.StopListen(localPort);
             Close();
         }
 

@@ -1,8 +1,11 @@
 // The example host: does the host's part for a plug-in, over the host stand-in and ./data.
-// PluginHost.exe appstore
+// PluginHost.exe appstore|smartcoding
 using GALDALIA.AppStoreManager.Plugin;
 using GALDALIA.Host;
+using GALDALIA.Plugin.Entity.ConfigModel;
+using GALDALIA.SmartCoding.Plugin;
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -22,8 +25,11 @@ namespace PluginHostExample
                 case "appstore":
                     RunAppStore(dataPath);
                     break;
+                case "smartcoding":
+                    RunSmartCoding(dataPath);
+                    break;
                 default:
-                    Console.Error.WriteLine("用法：PluginHost.exe appstore");
+                    Console.Error.WriteLine("用法：PluginHost.exe appstore|smartcoding");
                     break;
             }
         }
@@ -54,6 +60,24 @@ namespace PluginHostExample
                 form.Controls.Add(menu);
                 form.MainMenuStrip = menu;
                 Application.Run(form);
+            }
+        }
+
+        /// <summary>
+        /// The goods window of smart coding, with the invoicing software's stand-in answering over UDP.
+        /// </summary>
+        static void RunSmartCoding(string dataPath)
+        {
+            using (var host = new PluginHost(dataPath, typeof(FrmGoodsList).Assembly))
+            {
+                host.DiskNo = ConfigurationManager.AppSettings["DiskNo"];
+                host.TaxNo = ConfigurationManager.AppSettings["TaxNo"];
+                var config = host.SysConfigsManager.ReadPluginConfig<MadeInvoiceConfig>("MadeInvoice", "MadeInvoiceConfig");
+                using (new InvoicingSoftware(Path.Combine(dataPath, "Invoicing"), int.Parse(config.InvoiceUdpPort), int.Parse(config.LocalUdpPort)))
+                {
+                    var smartCoding = new FrmGoodsList { Host = host };
+                    Application.Run(smartCoding.PluginForm);
+                }
             }
         }
     }

@@ -14,7 +14,8 @@ namespace GALDALIA.Host
         private readonly Assembly[] pluginAssemblies;
         private List<AppInfoBase> apps = new List<AppInfoBase>();
 
-        /// <param name="dataPath">the host's data: AppStore/AppStoreList.json and AppStore/packages</param>
+        /// <param name="dataPath">the host's data: AppStore/AppStoreList.json, AppStore/packages and the system configs
+        /// under Configs</param>
         /// <param name="pluginAssemblies">the plug-in assemblies the host has loaded</param>
         public PluginHost(string dataPath, params Assembly[] pluginAssemblies)
         {
@@ -23,6 +24,9 @@ namespace GALDALIA.Host
             AppInfoBase.Log = SysLog;
             UserConfigsManager = new UserConfigsManager(Path.Combine(userPath, "UserConfigs"));
             HttpAppStore = new HttpAppStore(Path.Combine(dataPath, "AppStore"));
+            SysConfigsManager = new SysConfigsManager(Path.Combine(dataPath, "Configs"));
+            HttpSmartCoding = new HttpSmartCoding(SysConfigsManager, Path.Combine(userPath, "SmartCoding", "FeedBack.log"));
+            BuriedPoint = new BuriedPoint(SysLog);
             this.pluginAssemblies = pluginAssemblies;
             ReLoadPlugin();
         }
@@ -33,6 +37,10 @@ namespace GALDALIA.Host
         public SysSqlite SysSqlite { get; } = new SysSqlite();
         public UserConfigsManager UserConfigsManager { get; }
         public HttpAppStore HttpAppStore { get; }
+        public SysConfigsManager SysConfigsManager { get; }
+        public HttpSmartCoding HttpSmartCoding { get; }
+        public BuriedPoint BuriedPoint { get; }
+        public UdpChannel UdpClient { get; } = new UdpChannel();
 
         public object GetPluginByName(string name)
         {
