@@ -1,5 +1,5 @@
-// Stand-in of the invoicing software that answers the smart-coding plug-in over UDP. A request is the Base64
-// the encryptData stand-in writes; the reply goes as GBK text to the sender's address on the reply port.
+// Stand-in of the invoicing software that answers the smart-coding plug-in over UDP on 127.0.0.1. A request is the
+// Base64 the encryptData stand-in writes; the reply goes as GBK text to the sender's address on the reply port.
 // The goods come from and are stored to goods.json, and the policies of getTaxRateAndDiscount come from
 // policies.json (policy name: its rates).
 using System;
@@ -34,7 +34,7 @@ namespace GALDALIA.Host
             goodsFile = Path.Combine(dataPath, "goods.json");
             policyFile = Path.Combine(dataPath, "policies.json");
             this.replyPort = replyPort;
-            socket = new UdpClient(port);
+            socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
             new Thread(Serve) { IsBackground = true }.Start();
         }
 

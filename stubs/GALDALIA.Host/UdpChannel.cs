@@ -1,4 +1,4 @@
-// Stand-in of the host's UDP channel: sends datagrams, and hands each datagram received on a listened port to
+// Stand-in of the host's UDP channel: sends datagrams, and hands each datagram received on a listened loopback port to
 // its listener as GBK text.
 using System;
 using System.Collections.Concurrent;
@@ -28,7 +28,7 @@ namespace GALDALIA.Host
         public void StartListen(int port, Action<string> received)
         {
             StopListen(port);
-            var client = new UdpClient(port);
+            var client = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
             listeners[port] = client;
             new Thread(() =>
             {
