@@ -160,7 +160,7 @@ namespace GALDALIA.Tests
         }
 
         [Fact]
-        public void ResetBindTable_ShowsTextsLocalStateAndRowNumbersAcrossPages()
+        public void ResetBindTable_ShowsTextsLocalStateAndRowNumbersAcrossPagesAndSetCheckDataTakesTheCodesBack()
         {
             SqliteUtil.InitDb();
             SqliteUtil.UpdateGoodsProb(null, "b", "0.7");
@@ -176,6 +176,7 @@ namespace GALDALIA.Tests
 
             Assert.Equal(new object[] { "41", "是", "9%", "是", "出口免税或其他免税优惠政策", "修改" }, new[] { "RowNum", "isdiscount", "taxratetext", "taxsign", "mslx", "edit" }.Select(c => rows[0][c]));
             Assert.Equal(new object[] { "42", "否", "abc", "否", "正常税率", "0.7", "1" }, new[] { "RowNum", "isdiscount", "taxratetext", "taxsign", "mslx", "Prob", "IsIgnore" }.Select(c => rows[1][c]));
+            Assert.Equal(new[] { "1 1 1", "0 0 " }, GoodsInfoGridUtil.SetCheckData(rows[0].Table).Select(g => $"{g.IsDiscount} {g.TaxSign} {g.Mslx}"));
         }
 
         [Fact]
@@ -216,7 +217,7 @@ namespace GALDALIA.Tests
             typeof(FrmGoodsList).GetField("checkList", flags).SetValue(window, new List<GoodsInfo>
             {
                 Goods("1", "1090101"), Goods("2", ""), Goods("3", ""),
-                new GoodsInfo { GoodsId = "4", GoodsName = "商品4", TaxCode = "", IsDiscount = "是", DiscountType = "简易征收", Mslx = "出口免税或其他免税优惠政策" }
+                new GoodsInfo { GoodsId = "4", GoodsName = "商品4", TaxCode = "", IsDiscount = "1", DiscountType = "简易征收", Mslx = "1" }
             });
             Action<string, string> check = (id, code) => typeof(FrmGoodsList).GetMethod("CheckCodingResult", flags).Invoke(window, new object[]
             {
@@ -231,7 +232,7 @@ namespace GALDALIA.Tests
 
                 var rows = Query("select Id, NewTaxCode, NewTaxRate, NewIsDiscount, NewDiscountType, Newmslx from T_CodingInfo order by Id").Rows;
                 Assert.Equal(new object[] { "3", "6010000", "0", "1", "不征税", "2" }, rows[0].ItemArray);
-                Assert.Equal(new object[] { "4", "1090101", "0.13", "是", "简易征收", "出口免税或其他免税优惠政策" }, rows[1].ItemArray);
+                Assert.Equal(new object[] { "4", "1090101", "0.13", "1", "简易征收", "1" }, rows[1].ItemArray);
                 Assert.Equal(2, rows.Count);
             }
             finally

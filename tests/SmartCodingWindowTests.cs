@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,8 +19,8 @@ namespace GALDALIA.Tests
 {
     /// <summary>
     /// The goods window as the host opens it, with the invoicing software's stand-in on loopback: goods 1-4 are
-    /// coded right, wrong, not at all, and not at all with a code starting with 6 to come; 5-101 match no code;
-    /// 102 (on page 2) is not coded.
+    /// coded right, wrong, not at all (and tax-inclusive), and not at all with a code starting with 6 to come;
+    /// 5-101 match no code; 102 (on page 2) is not coded.
     /// </summary>
     public class SmartCodingWindowTests : TestEnvironment
     {
@@ -44,6 +43,7 @@ namespace GALDALIA.Tests
             var goods = new List<Dictionary<string, string>> { Goods("1", "A4复印纸", Paper), Goods("2", "签字笔", Paper), Goods("3", "抽纸", ""), Goods("4", "购物卡充值", "") };
             goods.AddRange(Enumerable.Range(5, 97).Select(i => Goods(i.ToString(), "礼盒" + i, "")));
             goods.Add(Goods("102", "卷纸", ""));
+            goods[2]["taxsign"] = "1";
             WriteJson("Invoicing/goods.json", goods);
             WriteJson("Invoicing/policies.json", new Dictionary<string, string> { ["简易征收"] = "5%、3%", ["按5%简易征收"] = "5%_按5%简易征收" });
             invoicing = new InvoicingSoftware(Path.Combine(DataPath, "Invoicing"), invoicePort, localPort);
@@ -74,7 +74,7 @@ namespace GALDALIA.Tests
 
         private static Dictionary<string, string> Goods(string id, string name, string taxCode) => new Dictionary<string, string>
         {
-            ["id"] = id, ["goodsname"] = name, ["taxcode"] = taxCode, ["taxrate"] = taxCode == "" ? "" : "0.13", ["isdiscount"] = "0", ["taxsign"] = "0"
+            ["id"] = id, ["goodsname"] = name, ["taxcode"] = taxCode, ["taxrate"] = taxCode == "" ? "" : "0.13", ["isdiscount"] = "0", ["taxsign"] = "0", ["simplecode"] = "SP" + id
         };
 
         private static T Field<T>(object target, string name) =>
@@ -83,16 +83,62 @@ namespace GALDALIA.Tests
         private static void Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
-        private static void WaitFor(Func<bool> condition)
+        private string GoodsFile => Path.Combine(DataPath, "Invoicing", "goods.json");
+
+        private string FeedBackLog => Path.Combine(AppDataPath, "BWBC", "SmartCoding", "FeedBack.log");
+
+        private Dictionary<string, string> SavedGoods(string id) =>
+            JsonConvert.DeserializeObject<List<Dictionary<string, string>>>(File.ReadAllText(GoodsFile)).Single(g => g["id"] == id);
+
+        private string[] Saved(string id, params string[] fields) => fields.Select(f => SavedGoods(id)[f]).ToArray();
+
+        private void ChangeGoods(Action<List<Dictionary<string, string>>> change)
         {
-            var end = DateTime.Now.AddSeconds(15);
-            while (!condition() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(condition());
+            var goods = JsonConvert.DeserializeObject<List<Dictionary<string, string>>>(File.ReadAllText(GoodsFile));
+            change(goods);
+            File.WriteAllText(GoodsFile, JsonConvert.SerializeObject(goods));
         }
+
+        /// <summary>
+        /// Clicks a row's operations cell at x of its width: optimize, edit and ignore in the results window, edit and
+        /// ignore in the goods list.
+        /// </summary>
+        private static void ClickStrip(Form form, string column, int row, Func<int, int> x)
+        {
+            var cell = Field<DataGridView>(form, "dgvGoodsList").Columns[column];
+            Call(form, "dgvGoodsList_CellMouseClick", null, new DataGridViewCellMouseEventArgs(cell.Index, row, x(cell.Width), 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        /// <summary>
+        /// Checks page 1 and runs step in the results window (goods 2 to optimize, 3 and 4 newly coded); returns whether
+        /// step left it open.
+        /// </summary>
+        private bool InResults(Action<FrmCodingList> step)
+        {
+            Open();
+            return InDialog(() => Call(window, "btnPageChecked_Click", null, EventArgs.Empty), step);
+        }
+
+        /// <summary>
+        /// Opens the edit dialog of a goods row and runs step once the policies have come.
+        /// </summary>
+        private bool InEdit(Action open, Action<FrmEdit> step) => InDialog<FrmEdit>(open, edit =>
+        {
+            WaitFor(() => Field<ComboBox>(edit, "cmbDiscoutType").Items.Count == 2);
+            step(edit);
+        });
+
+        /// <summary>
+        /// Runs the action, closing the message boxes it shows (and waiting for <paramref name="wait"/> of them).
+        /// </summary>
+        private static List<string> MessageBoxes(Action action, int wait = 0) => CloseDialogs(action, f => f is FrmMessage, wait);
+
+        private static List<string> Save(FrmEdit edit) => MessageBoxes(() => Call(edit, "btnSave_Click", null, EventArgs.Empty), 1);
+
+        private static string[] Rates(FrmEdit edit) => Field<ComboBox>(edit, "cmbTaxRate").Items.Cast<string>().ToArray();
+
+        private static string[] Column(Form form, string grid, string column) =>
+            Field<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
 
         /// <summary>
         /// Runs a click that reloads the list and waits for the reply.
@@ -123,13 +169,13 @@ namespace GALDALIA.Tests
         private static string[] Messages(List<string> dialogs) => dialogs.Select(d => d.Split(' ')[0]).ToArray();
 
         /// <summary>
-        /// The rows the last check stored for the results window: goods id and recommended code.
+        /// The rows the last check stored for the results window: goods id and a column (the recommended code).
         /// </summary>
-        private string[] Stored()
+        private string[] Stored(string column = "NewTaxCode")
         {
             host.SysSqlite.ConnectDatabase(Path.Combine(AppDataPath, "SmartCoding", "SmartCoding.db"));
             var queueId = typeof(FrmGoodsList).GetField("queueId", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            return host.SysSqlite.GetDataset($"select Id, NewTaxCode from T_CodingInfo where QueueId = '{queueId}' order by Id").Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray();
+            return host.SysSqlite.GetDataset($"select Id, {column} from T_CodingInfo where QueueId = '{queueId}' order by Id").Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray();
         }
 
         [Fact]
@@ -247,6 +293,192 @@ namespace GALDALIA.Tests
             Assert.Equal(new object[] { "免税" }, Field<ComboBox>(edit, "cmbDiscoutType").Items.Cast<object>());
             Assert.Equal(new[] { "Code:1001，错误原因：商品不存在" }, Messages(saved));
             edit.Dispose();
+        }
+
+        [Fact]
+        public void ResultsWindow_CountsAndOptimizesRestoresOrIgnoresOneRow()
+        {
+            var leftOpen = InResults(results =>
+            {
+                Func<string> code = () => Column(results, "dgvGoodsList", "taxcode")[0];
+                Assert.Equal(new[] { "1条", "2条" }, new[] { "lblNeedCount", "lblNewCount" }.Select(l => Field<Label>(results, l).Text));
+                Assert.Equal(new[] { "2", "3", "4" }, Column(results, "dgvGoodsList", "id"));
+                Assert.Equal("是", Column(results, "dgvGoodsList", "taxsign")[1]);
+
+                ClickStrip(results, "Ignore", 0, width => 2);
+                Assert.Equal(Pen, code());
+                Assert.Equal(new[] { "2:1", "3:1", "4:1" }, Stored("IsOptimize"));
+                ClickStrip(results, "Ignore", 0, width => 2);
+                Assert.Equal(Paper, code());
+                ClickStrip(results, "Ignore", 0, width => width - 2);
+                Assert.Equal("1", Column(results, "dgvGoodsList", "IsIgnore")[0]);
+                Assert.Equal(new[] { "2:1", "3:0", "4:0" }, Stored("IsIgnore"));
+                Call(results, "pboxClose_Click", null, EventArgs.Empty);
+            });
+
+            Assert.False(leftOpen);
+        }
+
+        [Fact]
+        public void ResultsWindow_BatchesMarkTheSelectedThePageOrAllCodedRowsAndCancelRestoresThem()
+        {
+            InResults(results =>
+            {
+                Action<string> click = button => Call(results, button, null, EventArgs.Empty);
+                var pager = Field<PagerControl>(results, "pager");
+                Assert.Equal(new[] { "请选择需要优化的商品编码！" }, Messages(MessageBoxes(() => click("btnCheckedOptimize_Click"))));
+
+                Field<DataGridView>(results, "dgvGoodsList").Rows[0].Cells["checkRow"].Value = true;
+                click("btnCheckedOptimize_Click");
+                Assert.Equal(new[] { "2:1", "3:1", "4:1" }, Stored("IsOptimize"));
+                click("btnCancelOptimize_Click");
+                Assert.Equal(new[] { "2:0", "3:1", "4:1" }, Stored("IsOptimize"));
+                click("btnAllOptimize_Click");
+                Assert.Equal(new[] { "2:1", "3:1", "4:1" }, Stored("IsOptimize"));
+                click("btnCancelOptimize_Click");
+
+                pager.PageSize = 2;
+                Call(pager, "btnNext_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "3" }, Column(results, "dgvGoodsList", "RowNum"));
+                click("btnPageOptimize_Click");
+                Assert.Equal(new[] { "2:0", "3:1", "4:1" }, Stored("IsOptimize"));
+                Call(pager, "btnPrevious_Click", null, EventArgs.Empty);
+                click("btnPageOptimize_Click");
+                Assert.Equal(new[] { "2:1", "3:1", "4:1" }, Stored("IsOptimize"));
+            });
+        }
+
+        [Fact]
+        public void Save_ConfirmsTheUnhandledRowsThenUpdatesEachOptimizedGoodsAndCloses()
+        {
+            string confirmation = null;
+            var leftOpen = InResults(results => InDialog<FrmSaveCodingInfo>(() => Call(results, "btnSave_Click", null, EventArgs.Empty), save =>
+            {
+                confirmation = Field<Label>(save, "lblMessage").Text;
+                Field<CheckBox>(save, "chkIgnore").Checked = true;
+                Call(save, "btnOk_Click", null, EventArgs.Empty);
+            }));
+
+            Assert.False(leftOpen);
+            Assert.Equal("还有1条异常数据未处理，您确定继续保存吗？", confirmation);
+            Assert.Equal(new[] { Paper, Tissue, Card }, new[] { "2", "3", "4" }.Select(id => SavedGoods(id)["taxcode"]));
+            Assert.Equal(new[] { "0.13", "0", "1", "", "SP3" }, Saved("3", "taxrate", "isdiscount", "taxsign", "mslx", "simplecode"));
+            Assert.Equal(new[] { "0", "1", "0", "不征税", "2" }, Saved("4", "taxrate", "isdiscount", "taxsign", "discounttype", "mslx"));
+            Assert.Equal(new[] { "2::True", "3:100%:False", "4:60%:False" },
+                SqliteUtil.GetLoacalGoodsInfo(new List<string> { "2", "3", "4" }).OrderBy(g => g.GoodsId).Select(g => $"{g.GoodsId}:{g.Prob}:{g.IsIgnore}"));
+            WaitFor(() => File.Exists(FeedBackLog) && File.ReadAllLines(FeedBackLog).Length == 2);
+            Assert.Contains($"{{\"CommodityNames\":[\"签字笔\"],\"CommodityCodes\":[\"{Paper}\"],\"Accepted\":[false]}}", File.ReadAllLines(FeedBackLog));
+            Assert.Contains($"{{\"CommodityNames\":[\"抽纸\",\"购物卡充值\"],\"CommodityCodes\":[\"{Tissue}\",\"{Card}\"],\"Accepted\":[true,true]}}", File.ReadAllLines(FeedBackLog));
+            WaitFor(() => Column(window, "dgvGoodsList", "taxcode")[2] == Tissue);
+        }
+
+        [Fact]
+        public void Save_KeepsRefusedRowsWithTheirMessageAndAnEditThereClosesTheWindow()
+        {
+            List<string> saved = null;
+            var leftOpen = InResults(results =>
+            {
+                var original = SavedGoods("3");
+                ChangeGoods(goods => goods.RemoveAll(g => g["id"] == "3"));
+                Call(results, "btnAllOptimize_Click", null, EventArgs.Empty);
+                Call(results, "btnSave_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "3" }, Column(results, "dgvGoodsList", "id"));
+                Assert.Equal(new[] { "Code:1001，错误原因：商品不存在：3" }, Column(results, "dgvGoodsList", "errormessage"));
+                Assert.Equal("保存完成，共有1条数据存在异常。", Field<Label>(results, "lblMessage").Text);
+                Assert.Equal(Pen, SavedGoods("2")["taxcode"]);
+                ChangeGoods(goods => goods.Add(original));
+                var edit = Field<DataGridView>(results, "dgvGoodsList").Columns["edit"].Index;
+                InEdit(() => Call(results, "dgvGoodsList_CellClick", null, new DataGridViewCellEventArgs(edit, 0)), dialog => saved = Save(dialog));
+            });
+
+            Assert.False(leftOpen);
+            Assert.Equal(new[] { "保存成功！修改结果请在“商品编码维护”页查看。" }, Messages(saved));
+            Assert.Equal(Tissue, SavedGoods("3")["taxcode"]);
+        }
+
+        [Fact]
+        public void Edit_FromTheGoodsListAsksForARateThenSavesOverUdpAndTheListShowsIt()
+        {
+            Open();
+            List<string> empty = null, saved = null;
+
+            var leftOpen = InEdit(() => ClickStrip(window, "edit", 2, width => 2), edit =>
+            {
+                empty = MessageBoxes(() => Call(edit, "btnSave_Click", null, EventArgs.Empty));
+                Field<ComboBox>(edit, "cmbTaxRate").SelectedItem = "3%";
+                Field<TextBox>(edit, "txtPrice").Text = "9.9";
+                saved = Save(edit);
+            });
+
+            Assert.False(leftOpen);
+            Assert.Equal(new[] { "税率不能为空！" }, Messages(empty));
+            Assert.Equal(new[] { "保存成功！修改结果请在“商品编码维护”页查看。" }, Messages(saved));
+            Assert.Equal(new[] { "0.03", "9.9", "1" }, Saved("3", "taxrate", "price", "taxsign"));
+            WaitFor(() => Column(window, "dgvGoodsList", "taxratetext")[2] == "3%");
+        }
+
+        [Fact]
+        public void EditRates_PinnedByAnX_PolicySortedWithThreeAndZeroAddedAndLockedForCodesOfSix()
+        {
+            ChangeGoods(goods => goods.Single(g => g["id"] == "4")["taxcode"] = Card);
+            Open();
+
+            InEdit(() => ClickStrip(window, "edit", 0, width => 2), edit =>
+            {
+                Assert.Equal(new[] { "13%", "3%", "0%" }, Rates(edit));
+                Field<ComboBox>(edit, "cmbIsDiscount").SelectedItem = "是";
+                Field<ComboBox>(edit, "cmbDiscoutType").SelectedItem = "简易征收";
+                Assert.Equal(new[] { "13%", "5%", "3%", "0%" }, Rates(edit));
+                Field<ComboBox>(edit, "cmbDiscoutType").SelectedItem = "按5%简易征收";
+                Assert.Equal(new[] { "5%" }, Rates(edit));
+                Assert.Equal(new object[] { "5%", false, "是", false }, new[] { "cmbTaxRate", "cmbTaxSign" }.SelectMany(c => new object[] { Field<ComboBox>(edit, c).Text, Field<ComboBox>(edit, c).Enabled }));
+                Call(edit, "btnCancel_Click", null, EventArgs.Empty);
+            });
+            InEdit(() => ClickStrip(window, "edit", 3, width => 2), edit =>
+            {
+                Assert.Equal(new[] { "0%", "不征税", "不征增值税", "是" }, new[] { "cmbTaxRate", "cmbDiscoutType", "cmbNoTaxType", "cmbIsDiscount" }.Select(c => Field<ComboBox>(edit, c).Text));
+                Assert.False(Field<ComboBox>(edit, "cmbTaxRate").Enabled);
+                Call(edit, "btnCancel_Click", null, EventArgs.Empty);
+            });
+        }
+
+        [Fact]
+        public void TaxList_RecommendsSearchesAndPagesAndThePickIsSavedWithItsFeedback()
+        {
+            Open();
+
+            InEdit(() => ClickStrip(window, "edit", 1, width => 2), edit =>
+            {
+                InDialog<FrmTaxList>(() => Call(edit, "lkbEditTaxNum_LinkClicked", null, null), list =>
+                {
+                    var tree = Field<TreeViewControl>(list, "treeViewControl");
+                    var pager = Field<PagerControl>(list, "pager");
+                    Assert.Equal(new[] { Pen + ":100%" }, Column(list, "dgvTaxList", "TaxCode").Zip(Column(list, "dgvTaxList", "ProB"), (c, p) => c + ":" + p));
+                    Call(list, "lblChoose_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { Paper, Tissue, Pen, Card }, Column(list, "dgvTaxList", "TaxCode"));
+                    var nodes = Field<TreeView>(tree, "tvTaxCode");
+                    nodes.SelectedNode = nodes.Nodes[0];
+                    Assert.Equal(new[] { Paper, Tissue, Pen }, Column(list, "dgvTaxList", "TaxCode"));
+                    pager.PageSize = 1;
+                    Field<TextBox>(tree, "txtSearch").Text = "纸";
+                    Call(tree, "btnSearch_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { Paper }, Column(list, "dgvTaxList", "TaxCode"));
+                    Call(pager, "btnNext_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { Tissue }, Column(list, "dgvTaxList", "TaxCode"));
+                    Call(list, "lblSystem_Click", null, EventArgs.Empty);
+                    Call(list, "dgvTaxList_CellClick", null, new DataGridViewCellEventArgs(Field<DataGridView>(list, "dgvTaxList").Columns["edit"].Index, 0));
+                });
+                Assert.Equal(new[] { Pen, "笔" }, new[] { "lblTaxNumber", "lblTaxTypeName" }.Select(l => Field<Label>(edit, l).Text));
+                WaitFor(() => Rates(edit).Contains("13%"));
+                Field<ComboBox>(edit, "cmbTaxRate").SelectedItem = "13%";
+                Save(edit);
+            });
+
+            Assert.Equal(new[] { Pen, "笔" }, Saved("2", "taxcode", "taxtypename"));
+            Assert.Equal("100%", SqliteUtil.GetLoacalGoodsInfo(new List<string> { "2" }).Single().Prob);
+            WaitFor(() => File.Exists(FeedBackLog));
+            Assert.Equal($"{{\"CommodityNames\":[\"签字笔\"],\"CommodityCodes\":[\"{Pen}\"],\"Accepted\":[true]}}", File.ReadAllText(FeedBackLog).Trim());
         }
 
         public override void Dispose()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -38,11 +39,22 @@ namespace GALDALIA.Tests
 
         protected string ReadLog() => File.ReadAllText(Path.Combine(AppDataPath, "BWBC", "Logs", "SysLog.log"));
 
+        protected static void WaitFor(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(15);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(condition());
+        }
+
         /// <summary>
-        /// Runs the action, closing every modal dialog it opens (or those <paramref name="close"/> picks); returns
-        /// the dialogs' texts.
+        /// Runs the action, closing every modal dialog it opens (or those <paramref name="close"/> picks), then waits
+        /// until <paramref name="wait"/> dialogs were closed; returns the dialogs' texts.
         /// </summary>
-        protected static List<string> CloseDialogs(Action action, Func<Form, bool> close = null)
+        protected static List<string> CloseDialogs(Action action, Func<Form, bool> close = null, int wait = 0)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -57,8 +69,44 @@ namespace GALDALIA.Tests
                 };
                 timer.Start();
                 action();
+                WaitFor(() => texts.Count >= wait);
             }
             return texts;
+        }
+
+        /// <summary>
+        /// Runs the action, which must show a modal dialog of type T, and runs step on that dialog. A dialog that step
+        /// leaves open is closed then; returns whether that was needed.
+        /// </summary>
+        protected static bool InDialog<T>(Action action, Action<T> step) where T : Form
+        {
+            bool shown = false, leftOpen = false;
+            Exception failure = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    var closing = false;
+                    dialog.FormClosing += (sender, args) => closing = true;
+                    try { step(dialog); } catch (Exception ex) { failure = ex; }
+                    if (!closing)
+                    {
+                        leftOpen = true;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(shown, typeof(T).Name + " was not shown");
+            return leftOpen;
         }
 
         protected static IEnumerable<T> Find<T>(Control parent) where T : Control

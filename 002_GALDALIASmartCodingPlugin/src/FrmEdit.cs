@@ -86,8 +86,10 @@ namespace GALDALIA.SmartCoding.Plugin
                     FeedBack();
                 }
                 SqliteUtil.UpdateGoodsProb(string.Empty, goodsId, goodsProb);
-                RefreshListEvent?.Invoke();
+                // Closed before the refresh, which may close the results window: Mono does not
+                // close a window while this dialog is still open.
                 Close();
+                RefreshListEvent?.Invoke();
             }
             else
             {

@@ -29,9 +29,10 @@ namespace GALDALIA.SmartCoding.Plugin
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            this.Hide();
-            SaveCallBackEvent?.Invoke(chkIgnore.Checked);
+            // Closed first: the save may close the results window, which Mono does not do while
+            // this dialog is still open.
             this.Close();
+            SaveCallBackEvent?.Invoke(chkIgnore.Checked);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

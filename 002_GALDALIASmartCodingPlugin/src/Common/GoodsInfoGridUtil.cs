@@ -91,8 +91,8 @@ namespace GALDALIA.SmartCoding.Plugin.Common
                 // gets 41.
                 dr["RowNum"] = (pager.CurrentPage - 1) * pager.PageSize + intNum;
                 dr["edit"] = "修改";
-                // After this point isdiscount holds display text; SetCheckData reads it back as
-                // that text, not as "1"/"0".
+                // After this point isdiscount holds display text; SetCheckData turns it back into
+                // "1"/"0".
                 if (dr["isdiscount"].ToString() == "1")
                 {
                     dr["isdiscount"] = "是";
@@ -156,14 +156,35 @@ namespace GALDALIA.SmartCoding.Plugin.Common
         }
 
         /// <summary>
+        /// 是否及免税类型的显示文字转回编码，正常税率为空
+        /// </summary>
+        private static string ToCode(string text)
+        {
+            switch (text)
+            {
+                case "是":
+                case "出口免税或其他免税优惠政策":
+                    return "1";
+                case "否":
+                    return "0";
+                case "不征增值税":
+                    return "2";
+                case "普通零税率":
+                    return "3";
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
         /// 获取选中焦点行数据
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
         public static List<GoodsInfo> SetCheckData(DataTable dt)
         {
-            // Builds one GoodsInfo per row from the already formatted table, so flag fields carry
-            // the display text set by ResetBindTable.
+            // Builds one GoodsInfo per row from the already formatted table; ToCode turns the
+            // display text set by ResetBindTable back into the codes.
             var listGoodsInfo = new List<GoodsInfo>();
             foreach (DataRow dr in dt.Rows)
             {
@@ -175,15 +196,15 @@ namespace GALDALIA.SmartCoding.Plugin.Common
                     TaxCode = dr["taxcode"].ToString(),
                     TaxRate = dr["taxrate"].ToString(),
                     TaxTypeName = dr["taxtypename"].ToString(),
-                    IsDiscount = dr["IsDiscount"].ToString(),
+                    IsDiscount = ToCode(dr["IsDiscount"].ToString()),
                     DiscountTypeId = dr["discounttypeId"].ToString(),
                     DiscountType = dr["discounttype"].ToString(),
-                    TaxSign = dr["taxsign"].ToString(),
+                    TaxSign = ToCode(dr["taxsign"].ToString()),
                     Price = dr["price"].ToString(),
                     Size = dr["size"].ToString(),
                     Unit = dr["unit"].ToString(),
                     Prob = dr["Prob"].ToString(),
-                    Mslx = dr["mslx"].ToString(),
+                    Mslx = ToCode(dr["mslx"].ToString()),
                     IsIgnore = dr["IsIgnore"].ToString() == "1",
                     SimpleCode = dr["simplecode"].ToString()
                 };
@@ -213,16 +234,17 @@ namespace GALDALIA.SmartCoding.Plugin.Common
                     TaxCode = dr.Cells["taxcode"].Value.ToString(),
                     TaxRate = dr.Cells["taxrate"].Value.ToString(),
                     TaxTypeName = dr.Cells["taxtypename"].Value.ToString(),
-                    IsDiscount = dr.Cells["IsDiscount"].Value.ToString(),
+                    IsDiscount = ToCode(dr.Cells["IsDiscount"].Value.ToString()),
                     DiscountTypeId = dr.Cells["discounttypeId"].Value.ToString(),
                     DiscountType = dr.Cells["discounttype"].Value.ToString(),
-                    TaxSign = dr.Cells["taxsign"].Value.ToString(),
+                    TaxSign = ToCode(dr.Cells["taxsign"].Value.ToString()),
                     Price = dr.Cells["price"].Value.ToString(),
                     Size = dr.Cells["size"].Value.ToString(),
                     Unit = dr.Cells["unit"].Value.ToString(),
-                    Mslx = dr.Cells["mslx"].Value.ToString(),
+                    Mslx = ToCode(dr.Cells["mslx"].Value.ToString()),
                     Prob = dr.Cells["Prob"].Value.ToString(),
-                    IsIgnore = dr.Cells["IsIgnore"].Value.ToString() == "1"
+                    IsIgnore = dr.Cells["IsIgnore"].Value.ToString() == "1",
+                    SimpleCode = dr.Cells["simplecode"].Value.ToString()
                 };
                 listGoodsInfo.Add(check);
             }
