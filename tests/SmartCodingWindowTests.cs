@@ -153,7 +153,9 @@ namespace GALDALIA.Tests
         private void Open()
         {
             window.Show();
-            WaitFor(() => Grid.Rows.Count > 0);
+            // Under Mono the first reply may be bound on the receiving thread while Show still runs (Invoke runs
+            // inline until the form's thread is set); the pager is bound last.
+            WaitFor(() => Pager.PageCount > 0);
         }
 
         private List<string> Names() => Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["goodsname"].Value.ToString()).ToList();
