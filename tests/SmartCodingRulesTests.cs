@@ -51,7 +51,20 @@ namespace GALDALIA.Tests
             var encrypted = UkpEncrypt.EwmEncrypt(message);
 
             Assert.Equal(message, Encoding.UTF8.GetString(Convert.FromBase64String(encrypted)));
-            Assert.Equal(0xFEE8, UkpEncrypt.Calcrc16_j("123456789") & 0xFFFF);
+            Assert.Equal(0xFEE8, UkpEncrypt.Calcrc16_j("123456789"));
+        }
+
+        [Fact]
+        public void ProgressUtil_AFailedWorkShowsItsErrorAndIsNotReportedAsDone()
+        {
+            var completed = false;
+            var progress = new ProgressUtil { TotalCount = 1, BackgroundWork = report => throw new InvalidOperationException("数据库已锁定") };
+            progress.BackgroundWorkerCompleted += (sender, e) => completed = true;
+
+            var dialogs = CloseDialogs(progress.Start, f => f is FrmMessage, 1);
+
+            Assert.False(completed);
+            Assert.StartsWith("处理过程中出现异常，请重试。数据库已锁定", dialogs.Single());
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -52,7 +53,7 @@ namespace GALDALIA.SmartCoding.Plugin
         /// <summary>
         /// 队列
         /// </summary>
-        Dictionary<string, DataRow> queueDic = new Dictionary<string, DataRow>();
+        ConcurrentDictionary<string, DataRow> queueDic = new ConcurrentDictionary<string, DataRow>();
         /// <summary>
         /// 刷新列表
         /// </summary>
@@ -163,10 +164,10 @@ namespace GALDALIA.SmartCoding.Plugin
             SqliteUtil.IgnoreNotOptimizeGoods(QueueId, isIgnore);
             //保存优化信息
             progressValue = 0;
-            progressTotal = pager.TotalCount;
+            progressTotal = SqliteUtil.GetCodingOptimizedResult(QueueId, "1").Rows.Count;
             ProgressUtil progressForm = new ProgressUtil();
             progressForm.MessageInfo = "编码优化中，请稍等...";
-            progressForm.TotalCount = pager.TotalCount;
+            progressForm.TotalCount = progressTotal;
             // Detaching before attaching keeps one handler each, even if the same events are wired
             // more than once.
             progressForm.BackgroundWork -= StartCheck;
@@ -350,7 +351,7 @@ namespace GALDALIA.SmartCoding.Plugin
                     return;
                 }
                 DataRow dr = ds.Tables[0].Rows[0];
-                queueDic.Add(Guid.NewGuid().ToString(), dr);
+                queueDic.TryAdd(Guid.NewGuid().ToString(), dr);
             }
         }
 
@@ -453,7 +454,7 @@ namespace GALDALIA.SmartCoding.Plugin
             cellRowIndex = e.RowIndex;
             if (cellColumnIndex >= 0 && cellRowIndex >= 0)
             {
-                var p = PointToClient(Control.MousePosition);
+                var p = dgvGoodsList.PointToClient(Control.MousePosition);
                 if (dgvGoodsList[cellColumnIndex, cellRowIndex].Value != null && dgvGoodsList[cellColumnIndex, cellRowIndex].Value.ToString() != "修改")
                 {
                     string toolTipInfo = dgvGoodsList[cellColumnIndex, cellRowIndex].Value.ToString();
@@ -578,6 +579,7 @@ namespace GALDALIA.SmartCoding.Plugin
                             e.Graphics.DrawString(isIgnoreStatus, dgvGoodsList.Font, Brushes.DarkBlue, rect3, sf);
                         }
                         e.Graphics.DrawString(editStatus, dgvGoodsList.Font, Brushes.DarkBlue, rect2, sf);
+                        sf.Dispose();
                         // Handled stops the grid from drawing its own link text over the three
                         // strips.
                         e.Handled = true;
@@ -616,6 +618,7 @@ namespace GALDALIA.SmartCoding.Plugin
                         SizeF s1 = g.MeasureString(btnText, dgvGoodsList.Font);
                         SizeF s2 = g.MeasureString(isIgnoreStatus, dgvGoodsList.Font);
                         SizeF s3 = g.MeasureString(editStatus, dgvGoodsList.Font);
+                        g.Dispose();
                         // This must reproduce the strip layout used in dgvGoodsList_CellPainting,
                         // or clicks will land on the wrong action. Here w2 is the ignore text and
                         // w3 is the edit text, so the middle rectangle is the edit strip.
@@ -682,6 +685,7 @@ namespace GALDALIA.SmartCoding.Plugin
                             frmEdit.GoodsData = editRow;
                             frmEdit.Host = Host;
                             frmEdit.ShowDialog(this);
+                            frmEdit.Dispose();
                         }
                     }
                 }
@@ -751,7 +755,7 @@ namespace GALDALIA.SmartCoding.Plugin
             buriedPointPlugin?.PostBuriedPointInfo(ClickEventEnum.CSaveOptimize);
             // A fresh queue is created for each save, so no replies left from an earlier run or
             // edit are carried into it.
-            queueDic = new Dictionary<string, DataRow>();
+            queueDic = new ConcurrentDictionary<string, DataRow>();
             var count = SqliteUtil.GetCodingSaveCount(QueueId, "0");
             // Rows with save count status "0" need confirmation first. The dialog then calls
             // SaveCallBack with the user's choice of whether to ignore them.
@@ -788,6 +792,7 @@ namespace GALDALIA.SmartCoding.Plugin
             frmEdit.GoodsData = editRow;
             frmEdit.Host = Host;
             frmEdit.ShowDialog(this);
+            frmEdit.Dispose();
         }
 
         private void pbSmall_Click(object sender, EventArgs e)

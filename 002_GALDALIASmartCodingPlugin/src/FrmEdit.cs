@@ -149,11 +149,10 @@ namespace GALDALIA.SmartCoding.Plugin
                     }
                 }
                 
-                // Default rates are appended as they come. Only 3% and 0% are checked against what
-                // is already in the list.
+                // Default rates, 3% and 0% are added when not already in the list.
                 defaultTax.ForEach(f =>
                 {
-                    if (!string.IsNullOrEmpty(f))
+                    if (!string.IsNullOrEmpty(f) && !taxRateList.Contains(f))
                     {
                         taxRateList.Add(f);
                     }
@@ -663,6 +662,7 @@ namespace GALDALIA.SmartCoding.Plugin
         private void FeedBack()
         {
             IHttpSmartCoding smartCodingPlugin = hostPlguin.HttpSmartCoding;
+            string taxCode = lblTaxNumber.Text;
             // Runs on a thread-pool task and sends a single-entry list of name, code and accepted
             // flag.
             Task.Factory.StartNew(() =>
@@ -672,7 +672,7 @@ namespace GALDALIA.SmartCoding.Plugin
                 feedBackInfo.CommodityCodes = new List<string>();
                 feedBackInfo.CommodityNames = new List<string>();
                 feedBackInfo.CommodityNames.Add(goodsName);
-                feedBackInfo.CommodityCodes.Add(lblTaxNumber.Text);
+                feedBackInfo.CommodityCodes.Add(taxCode);
                 feedBackInfo.Accepted.Add(isSystemStr == "1");
                 smartCodingPlugin.DoFeedBack(feedBackInfo);
             });

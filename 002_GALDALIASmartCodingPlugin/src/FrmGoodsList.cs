@@ -340,7 +340,7 @@ namespace GALDALIA.SmartCoding.Plugin
             }
             finally
             {
-                progressAction?.Invoke(checkList.Count);
+                progressAction?.Invoke(progressTotal);
             }
         }
 
@@ -385,6 +385,7 @@ namespace GALDALIA.SmartCoding.Plugin
                 var frm = new FrmMessage();
                 frm.LoadMessage(message);
                 frm.ShowDialog(this);
+                frm.Dispose();
             }));
         }
 
@@ -478,6 +479,7 @@ namespace GALDALIA.SmartCoding.Plugin
                 frmCodingList.QueueId = queueId;
                 frmCodingList.Host = Host;
                 frmCodingList.ShowDialog(this);
+                frmCodingList.Dispose();
             }));
             
         }
@@ -489,6 +491,7 @@ namespace GALDALIA.SmartCoding.Plugin
             {
                 ShowErrorInfo("获取盘信息失败，请重新启动开票软件。");
                 Close();
+                return;
             }
             // The logger comes from the host. Until this line runs, error handlers that log cannot
             // do so.
@@ -947,6 +950,7 @@ namespace GALDALIA.SmartCoding.Plugin
                     {
                         e.Graphics.DrawString(checkstr, this.dgvGoodsList.Font, Brushes.Black, checkRectangle, fsf);
                     }
+                    fsf.Dispose();
 
                     // Marks the cell as painted so the default link text is not drawn over the two
                     // labels.
@@ -982,6 +986,7 @@ namespace GALDALIA.SmartCoding.Plugin
                     Graphics graphics = dgvGoodsList.CreateGraphics();
                     SizeF editSize = graphics.MeasureString(editstr, this.dgvGoodsList.Font);
                     SizeF checkSize = graphics.MeasureString(checkStr, this.dgvGoodsList.Font);
+                    graphics.Dispose();
 
                     var editWidth = editSize.Width / (checkSize.Width + editSize.Width);
                     var checkWidth = checkSize.Width / (checkSize.Width + editSize.Width);
@@ -1030,6 +1035,7 @@ namespace GALDALIA.SmartCoding.Plugin
                         frmEdit.GoodsData = selectedRow;
                         frmEdit.Host = Host;
                         frmEdit.ShowDialog(this);
+                        frmEdit.Dispose();
                     }
                 }
             }

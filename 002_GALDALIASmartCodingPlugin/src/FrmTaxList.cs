@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 
@@ -178,6 +179,7 @@ namespace GALDALIA.SmartCoding.Plugin
             FrmMessage frmMessage = new FrmMessage();
             frmMessage.LoadMessage(message);
             frmMessage.ShowDialog(this);
+            frmMessage.Dispose();
         }
 
         private void LoadTaxList()
@@ -229,7 +231,7 @@ namespace GALDALIA.SmartCoding.Plugin
             }
             else
             {
-                chooseList = TaxListInstance.Instance.TaxCodeList.Select("SPMC like '%" + taxName.Replace("'", "''") + "%'  AND KYZT='Y' AND ZZSSL <> ''").ToList();
+                chooseList = TaxListInstance.Instance.TaxCodeList.Select("SPMC like '%" + Regex.Replace(taxName, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'  AND KYZT='Y' AND ZZSSL <> ''").ToList();
             }
             InitTaxList();
         }
@@ -315,7 +317,7 @@ namespace GALDALIA.SmartCoding.Plugin
 
         private int cellRowIndex = -1;
 
-        private void dgvTaxList_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
+        private void dgvTaxList_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             // Header cells report an index of -1.
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
@@ -327,7 +329,7 @@ namespace GALDALIA.SmartCoding.Plugin
             cellRowIndex = e.RowIndex;
             if (cellColumnIndex >= 0 && cellRowIndex >= 0)
             {
-                System.Drawing.Point mousePosition = PointToClient(Control.MousePosition);
+                System.Drawing.Point mousePosition = dgvTaxList.PointToClient(Control.MousePosition);
                 if (dgvTaxList[cellColumnIndex, cellRowIndex].Value != null)
                 {
                     string text = dgvTaxList[cellColumnIndex, cellRowIndex].Value.ToString();
@@ -336,7 +338,7 @@ namespace GALDALIA.SmartCoding.Plugin
             }
         }
 
-        private void dgvTaxList_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
+        private void dgvTaxList_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             this.toolTip.Hide(dgvTaxList);
         }

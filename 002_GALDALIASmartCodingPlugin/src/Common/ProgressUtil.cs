@@ -84,6 +84,16 @@ namespace GALDALIA.SmartCoding.Plugin.Common
                 processForm.Close();
             }
 
+            // A failed work shows its error instead of raising the completion event.
+            if (e.Error != null)
+            {
+                FrmMessage frmMessage = new FrmMessage();
+                frmMessage.LoadMessage("处理过程中出现异常，请重试。" + e.Error.Message);
+                frmMessage.ShowDialog();
+                frmMessage.Dispose();
+                return;
+            }
+
             if (BackgroundWorkerCompleted != null)
                 BackgroundWorkerCompleted(null, null);
         }

@@ -93,8 +93,8 @@ namespace GALDALIA.SmartCoding.Plugin.Common
         }
 
         /// <summary>
-        /// Any parse failure returns an empty or partly filled DataSet instead of throwing; callers
-        /// cannot tell a bad message from an empty one.
+        /// Any parse failure returns an empty DataSet instead of throwing, never a partly filled
+        /// one.
         /// </summary>
         public static DataSet GetDataFromMessage(string message)
         {
@@ -113,7 +113,7 @@ namespace GALDALIA.SmartCoding.Plugin.Common
             }
             catch
             {
-                return goodsLoacalset;
+                return new DataSet();
             }
             return goodsLoacalset;
         }

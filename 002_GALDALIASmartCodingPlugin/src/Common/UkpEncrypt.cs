@@ -84,7 +84,7 @@ namespace GALDALIA.SmartCoding.Plugin.Common
 
             }
 
-            return crc_16;
+            return crc_16 & 0xFFFF;
         }
     }
 }
