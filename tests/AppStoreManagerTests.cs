@@ -6,7 +6,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using AppStore = GALDALIA.AppStoreManager.Plugin.AppStoreManager;
@@ -94,6 +99,37 @@ namespace GALDALIA.Tests
             return store;
         }
 
+        /// <summary>
+        /// A server on loopback whose one answer breaks off in the middle of the body; returns the package's address.
+        /// </summary>
+        private static string ServeCutOffPackage()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    stream.Read(new byte[4096], 0, 4096);
+                    var answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n1000\r\n" + new string('x', 3000));
+                    stream.Write(answer, 0, answer.Length);
+                }
+                listener.Stop();
+            }) { IsBackground = true }.Start();
+            return $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/CutOff.zip";
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        private static IEnumerable<string> OpenFiles() => Directory.GetFiles("/proc/self/fd").Select(fd =>
+        {
+            var buffer = new byte[4096];
+            var length = readlink(fd, buffer, buffer.Length);
+            return length < 0 ? "" : Encoding.UTF8.GetString(buffer, 0, length);
+        }).ToList();
+
         private static List<AppUserControl> Tiles(IAppStoreManager store) => Find<AppUserControl>(store.PluginForm).ToList();
 
         private static string Name(AppUserControl tile) => Find<Label>(tile).Single(l => l.Name == "lblAppName").Text;
@@ -132,17 +168,23 @@ namespace GALDALIA.Tests
         }
 
         [Fact]
-        public void DownLoad_OfAMissingPackageShowsTheFailureAndKeepsTheApp()
+        public void DownLoad_OfAMissingOrCutOffPackageShowsTheFailureKeepsTheAppAndClosesTheFile()
         {
-            WriteCatalogue(HostAppName, App("2", "InvoiceCheck"));
-            var tile = Tiles(OpenStore()).Single();
+            var cutOff = App("2", "CutOff");
+            cutOff.AppDownLoadUrl = ServeCutOffPackage();
+            WriteCatalogue(HostAppName, App("2", "InvoiceCheck"), cutOff);
 
-            var dialogs = CloseDialogs(() => Button(tile).PerformClick());
+            foreach (var tile in Tiles(OpenStore()))
+            {
+                var dialogs = CloseDialogs(() => Button(tile).PerformClick());
 
-            Assert.Equal(new[] { "下载应用失败，请重试" }, dialogs);
-            Assert.Contains("下载应用失败：System.Net.WebException", ReadLog());
-            Assert.Equal("下载", Button(tile).Text);
+                Assert.Equal(new[] { "下载应用失败，请重试" }, dialogs);
+                Assert.Equal("下载", Button(tile).Text);
+            }
+            Assert.Contains("下载应用失败：System.Net.WebException: Expecting chunk trailer", ReadLog());
             Assert.Empty(menus);
+            // the part downloaded to the deleted temp file is closed
+            Assert.DoesNotContain(OpenFiles(), file => file.EndsWith(".tmp (deleted)"));
         }
 
         [Fact]

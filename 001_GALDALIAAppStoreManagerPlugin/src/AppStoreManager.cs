@@ -71,9 +71,8 @@ namespace GALDALIA.AppStoreManager.Plugin
             plugin.AppAttribute = appInfo.AppAttribute;
             plugin.AppMenuIconPath = appInfo.AppMenuIconPath;
             plugin.Sort = appInfo.Sort;
-            // For type "0" the installed flag comes from a case-insensitive substring match of
-            // AppCatalogues against the stored downloaded-files string, so a catalogue name
-            // contained inside another name also counts as installed.
+            // For type "0" the installed flag comes from a case-insensitive match of AppCatalogues
+            // against the names in the stored comma-separated downloaded-files string.
             if (appInfo.AppType == "0")
             {
                 IUserConfigsManagerPlugin userConfigsManager = pluginDynamic.UserConfigsManager;
@@ -81,7 +80,7 @@ namespace GALDALIA.AppStoreManager.Plugin
 
                 if (string.IsNullOrEmpty(configStr))
                     plugin.IsDownLoaded = false;
-                else if (configStr.ToUpper().Contains(appInfo.AppCatalogues.ToUpper()))
+                else if (configStr.ToUpper().Split(',').Contains(appInfo.AppCatalogues.ToUpper()))
                     plugin.IsDownLoaded = true;
                 else
                     plugin.IsDownLoaded = false;
@@ -142,7 +141,7 @@ namespace GALDALIA.AppStoreManager.Plugin
                     }
                 })
                 .ToList()
-                .OrderBy(r => r.Sort).ToList();   
+                .OrderBy(r => int.TryParse(r.Sort, out int sort) ? sort : int.MaxValue).ThenBy(r => r.Sort).ToList();   
         }
 
         /// <summary>
@@ -170,15 +169,18 @@ namespace GALDALIA.AppStoreManager.Plugin
                 {
                     // A staged folder is copied only when AddIns has no folder of the same name
                     // and the server list has an app with that catalogue; existing installs are
-                    // never overwritten here.
+                    // never overwritten here. A failed copy is removed again, so the next call
+                    // retries it.
                     if (addIns.GetDirectories().Count(c => c.Name == f.Name) == 0 && managerList.Count(c => c.AppCatalogues == f.Name) > 0)
                     {
-                        CopyOldLabFilesToNewLab(f.FullName, addInsPath + "\\" + f.Name);
-                        isCopy = true;                      
+                        if (CopyOldLabFilesToNewLab(f.FullName, addInsPath + "\\" + f.Name))
+                            isCopy = true;
+                        else
+                            Directory.Delete(addInsPath + "\\" + f.Name, true);
                     }
                 });
                 // The host reloads plug-ins once, after all copies, and only if something was
-                // copied.
+                // copied completely.
                 if (isCopy)
                     Host.ReLoadPlugin();
             }
@@ -218,7 +220,8 @@ namespace GALDALIA.AppStoreManager.Plugin
                     for (int g = 0; g < dir.Length; g++)
                     {
                         Directory.GetDirectories(sourcePath + "\\" + Path.GetFileName(dir[g]));
-                        CopyOldLabFilesToNewLab(sourcePath + "\\" + Path.GetFileName(dir[g]), savePath + "\\" + Path.GetFileName(dir[g]));
+                        if (!CopyOldLabFilesToNewLab(sourcePath + "\\" + Path.GetFileName(dir[g]), savePath + "\\" + Path.GetFileName(dir[g])))
+                            return false;
                     }
                 }
             }
@@ -237,9 +240,9 @@ namespace GALDALIA.AppStoreManager.Plugin
         /// </summary>
         public List<AppInfoBase> GetAppMenuList()
         {
-            // Reads SysLog into a local so the catch below has a logger; the field logHelper is
-            // left untouched by this method.
-            ILogging logHelper = pluginDynamic.SysLog; 
+            // Sets the field logHelper before anything else, so the catch below and the copy of
+            // staged add-ins have a logger.
+            logHelper = pluginDynamic.SysLog; 
             try
             {
                 logHelper = pluginDynamic.SysLog;

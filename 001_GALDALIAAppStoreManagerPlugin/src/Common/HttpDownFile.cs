@@ -26,18 +26,19 @@ namespace GALDALIA.AppStoreManager.Plugin.Common
 
         /// <summary>
         /// Returns true only after the whole body is copied; any failure is rethrown rather than
-        /// returned as false.
+        /// returned as false, after the response and both streams are closed.
         /// </summary>
         private bool StartDownFile(string downUrl)
         {
             bool Flag = false;
+            Stream stream = null;
+            Stream stOut = null;
+            HttpWebResponse myrp = null;
             try
             {
 
-                Stream stream;
-                Stream stOut;
                 HttpWebRequest Myrq = WebRequest.Create(downUrl) as HttpWebRequest;
-                HttpWebResponse myrp = Myrq.GetResponse() as HttpWebResponse;
+                myrp = Myrq.GetResponse() as HttpWebResponse;
 
                 long totalBytes = myrp.ContentLength;
                 stream = myrp.GetResponseStream();
@@ -56,8 +57,6 @@ namespace GALDALIA.AppStoreManager.Plugin.Common
                     osize = stream.Read(by, 0, (int)by.Length);
                 }
                 by = null;
-                // Streams are closed only on success; an exception before this point leaves them
-                // open.
                 stOut.Close();
                 stream.Close();
 
@@ -66,6 +65,12 @@ namespace GALDALIA.AppStoreManager.Plugin.Common
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                stOut?.Close();
+                stream?.Close();
+                myrp?.Close();
             }
             return Flag;
         }
