@@ -196,7 +196,7 @@ namespace GALDALIA.Tests
         public void UdpMessageUtil_JoinsTheThreeCommands()
         {
             var getGoods = UdpMessageUtil.JoinGoodsListXml(2, 100, " 大米 ");
-            var getRates = UdpMessageUtil.JoinGoodsListXml("1010101");
+            var getRates = UdpMessageUtil.JoinTaxRateAndDiscountXml("1010101");
             var update = UdpMessageUtil.JoinUpdateGoodsXml(new Dictionary<string, string> { ["id"] = "7", ["taxcode"] = "1010101" });
 
             Assert.Equal("znfm@@@GetGoods@@@<?xml version=\"1.0\" encoding=\"gbk\"?><root><page>2</page><pagesize>100</pagesize><goodsname>大米</goodsname></root>", getGoods);

@@ -170,14 +170,14 @@ namespace GALDALIA.SmartCoding.Plugin
             progressForm.TotalCount = progressTotal;
             // Detaching before attaching keeps one handler each, even if the same events are wired
             // more than once.
-            progressForm.BackgroundWork -= StartCheck;
-            progressForm.BackgroundWork += StartCheck;
-            progressForm.BackgroundWorkerCompleted -= CheckComplete;
-            progressForm.BackgroundWorkerCompleted += CheckComplete;
+            progressForm.BackgroundWork -= StartSave;
+            progressForm.BackgroundWork += StartSave;
+            progressForm.BackgroundWorkerCompleted -= SaveComplete;
+            progressForm.BackgroundWorkerCompleted += SaveComplete;
             progressForm.Start();
         }
 
-        private void StartCheck(Action<int> progressAction)
+        private void StartSave(Action<int> progressAction)
         {
             // Rows with status "1" are the accepted suggestions. They are reported as accepted,
             // then written to the invoicing client one at a time, because the shared queueDic can
@@ -273,7 +273,7 @@ namespace GALDALIA.SmartCoding.Plugin
         /// <summary>
         /// 保存完毕
         /// </summary>
-        private void CheckComplete(object sender, EventArgs e)
+        private void SaveComplete(object sender, EventArgs e)
         {
             // If no row failed to save, the window refreshes the caller's list and closes.
             // Otherwise it switches to an error view: the batch buttons and save button are
@@ -332,7 +332,7 @@ namespace GALDALIA.SmartCoding.Plugin
         public void LoadEditResultInfo(string message)  
         {
             // Replies are routed by who is listening. While an edit dialog has a live handle, the
-            // reply goes to that dialog. Otherwise it is queued for the save loop in StartCheck,
+            // reply goes to that dialog. Otherwise it is queued for the save loop in StartSave,
             // which polls queueDic.
             if (frmEdit != null && frmEdit.IsHandleCreated && !frmEdit.IsDisposed)
             {
@@ -629,8 +629,8 @@ namespace GALDALIA.SmartCoding.Plugin
                         // from 0,0 instead of from the cell bounds.
                         Rectangle rect = new Rectangle(0, 0, dgvGoodsList.Columns[e.ColumnIndex].Width, dgvGoodsList.Rows[e.RowIndex].Height);
                         RectangleF rectBtnOptimize = new RectangleF(rect.Left, rect.Top, rect.Width * w1, rect.Height);
-                        RectangleF rectBtnCancelIgnore = new RectangleF(rectBtnOptimize.Right, rect.Top, rect.Width * w3, rect.Height);
-                        RectangleF rectBtnIgnore = new RectangleF(rectBtnCancelIgnore.Right, rect.Top, rect.Width * w2, rect.Height);
+                        RectangleF rectBtnEdit = new RectangleF(rectBtnOptimize.Right, rect.Top, rect.Width * w3, rect.Height);
+                        RectangleF rectBtnIgnore = new RectangleF(rectBtnEdit.Right, rect.Top, rect.Width * w2, rect.Height);
                         DataGridViewRow goodsrow = dgvGoodsList.Rows[e.RowIndex];
 
                         //按税收库编码优化/还原
@@ -675,7 +675,7 @@ namespace GALDALIA.SmartCoding.Plugin
                         }
 
                         //修改
-                        if (rectBtnCancelIgnore.Contains(mousePoint))
+                        if (rectBtnEdit.Contains(mousePoint))
                         {
                             buriedPointPlugin?.PostBuriedPointInfo(ClickEventEnum.CEdit);
                             //修改

@@ -448,7 +448,7 @@ namespace GALDALIA.SmartCoding.Plugin
                 }
                 bwpIp = string.IsNullOrEmpty(config.RemoteIP) ? "127.0.0.1" : config.RemoteIP;
                 bwpPort = string.IsNullOrEmpty(config.InvoiceUdpPort) ? 6666 : Convert.ToInt32(config.InvoiceUdpPort);
-                var info = UdpMessageUtil.JoinGoodsListXml(GoodsData.Cells["taxcode"].Value.ToString());
+                var info = UdpMessageUtil.JoinTaxRateAndDiscountXml(GoodsData.Cells["taxcode"].Value.ToString());
                 // The controls are filled before the request goes out, so the reply finds the
                 // current tax code and discount choice already set.
                 InitGoodData(); 
@@ -560,7 +560,7 @@ namespace GALDALIA.SmartCoding.Plugin
             cmbIsDiscount.Items.Add("是");
             cmbIsDiscount.Items.Add("否");
 
-            var info = UdpMessageUtil.JoinGoodsListXml(taxCode);
+            var info = UdpMessageUtil.JoinTaxRateAndDiscountXml(taxCode);
             UdpSendMassage(info);
         }
 

@@ -58,7 +58,7 @@ namespace GALDALIA.SmartCoding.Plugin.Common
         /// Passed to BackgroundWork as its progress callback; the value is a processed count, not a
         /// percentage.
         /// </summary>
-        private void ReportPercent(int progressValue)
+        private void ReportProgress(int progressValue)
         {
             backgroundWorker.ReportProgress(progressValue);
         }
@@ -101,7 +101,7 @@ namespace GALDALIA.SmartCoding.Plugin.Common
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             if (BackgroundWork != null)
-                BackgroundWork(ReportPercent);
+                BackgroundWork(ReportProgress);
         }
 
         /// <summary>

@@ -49,9 +49,9 @@ namespace GALDALIA.SmartCoding.Plugin.Common
         /// <summary>
         /// 获取编码查询命令
         /// </summary>
-        /// <param name="txtNumber"></param>
+        /// <param name="taxNumber"></param>
         /// <returns></returns>
-        public static string JoinGoodsListXml(string txtNumber)
+        public static string JoinTaxRateAndDiscountXml(string taxNumber)
         {
             XmlDocument doc = new XmlDocument();
             doc.CreateXmlDeclaration("1.0", "gbk", null);
@@ -59,9 +59,9 @@ namespace GALDALIA.SmartCoding.Plugin.Common
             XmlElement root = doc.CreateElement("root");
             doc.AppendChild(root);
 
-            XmlNode goodsName_node = doc.CreateElement("taxnum");
-            goodsName_node.InnerText = txtNumber;
-            root.AppendChild(goodsName_node);
+            XmlNode taxNumber_node = doc.CreateElement("taxnum");
+            taxNumber_node.InnerText = taxNumber;
+            root.AppendChild(taxNumber_node);
 
             return "znfm@@@getTaxRateAndDiscount@@@" + @"<?xml version=""1.0"" encoding=""gbk""?>" + doc.OuterXml;
 
