@@ -140,7 +140,6 @@ namespace GALDALIA.AppStoreManager.Plugin
                         return s;
                     }
                 })
-                .ToList()
                 .OrderBy(r => int.TryParse(r.Sort, out int sort) ? sort : int.MaxValue).ThenBy(r => r.Sort).ToList();   
         }
 
@@ -151,7 +150,7 @@ namespace GALDALIA.AppStoreManager.Plugin
         {
             try
             {
-                if (managerList == null || (managerList != null && managerList.Count == 0))
+                if (managerList == null || managerList.Count == 0)
                     return;
                 var tempPath = Path.Combine(
                                    Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
@@ -219,7 +218,6 @@ namespace GALDALIA.AppStoreManager.Plugin
                 {
                     for (int g = 0; g < dir.Length; g++)
                     {
-                        Directory.GetDirectories(sourcePath + "\\" + Path.GetFileName(dir[g]));
                         if (!CopyOldLabFilesToNewLab(sourcePath + "\\" + Path.GetFileName(dir[g]), savePath + "\\" + Path.GetFileName(dir[g])))
                             return false;
                     }
@@ -245,7 +243,6 @@ namespace GALDALIA.AppStoreManager.Plugin
             logHelper = pluginDynamic.SysLog; 
             try
             {
-                logHelper = pluginDynamic.SysLog;
                 // The menu shows only apps that are both installed and flagged to show in the
                 // menu; any error gives an empty menu.
                 return GetAllAppList().Where(w => w.IsDownLoaded && w.IsShowMenu).ToList();

@@ -703,7 +703,7 @@ namespace GALDALIA.SmartCoding.Plugin
             {
                 // Convert.ToBoolean turns an unset checkbox value, which is null, into false, so
                 // unticked rows are skipped.
-                if (Convert.ToBoolean(((DataGridViewCheckBoxCell)dr.Cells["checkRow"]).Value) == true)
+                if (Convert.ToBoolean(dr.Cells["checkRow"].Value) == true)
                 {
                     ids.Add(dr.Cells["id"].Value.ToString());
                 }

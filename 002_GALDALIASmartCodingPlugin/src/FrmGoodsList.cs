@@ -797,7 +797,7 @@ namespace GALDALIA.SmartCoding.Plugin
             foreach (DataGridViewRow row in dgvGoodsList.Rows)
             {
                 // Only rows with the box ticked and IsIgnore not "1" are checked.
-                if (Convert.ToBoolean(((DataGridViewCheckBoxCell)row.Cells["checkRow"]).Value) &&
+                if (Convert.ToBoolean(row.Cells["checkRow"].Value) &&
                     row.Cells["IsIgnore"].Value.ToString() != "1")
                 {
                     goodsInfoList.Add(row);
@@ -921,7 +921,7 @@ namespace GALDALIA.SmartCoding.Plugin
                         checkstr = "恢复检测";
                     }
                     string editstr = "修改";
-                    StringFormat fsf = (System.Drawing.StringFormat.GenericDefault.Clone() as StringFormat);
+                    StringFormat fsf = StringFormat.GenericDefault.Clone() as StringFormat;
                     fsf.FormatFlags = StringFormatFlags.DisplayFormatControl;
                     fsf.Alignment = StringAlignment.Center;
                     fsf.LineAlignment = StringAlignment.Center;

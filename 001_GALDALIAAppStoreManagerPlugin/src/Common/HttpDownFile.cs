@@ -49,14 +49,13 @@ namespace GALDALIA.AppStoreManager.Plugin.Common
                 byte[] by = new byte[1024];
                 // Copies in 1 KB chunks until Read returns 0; a 3000-byte body takes three reads
                 // of 1024, 1024 and 952 bytes.
-                int osize = stream.Read(by, 0, (int)by.Length);
+                int osize = stream.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
                     stOut.Write(by, 0, osize);
-                    osize = stream.Read(by, 0, (int)by.Length);
+                    osize = stream.Read(by, 0, by.Length);
                 }
-                by = null;
                 stOut.Close();
                 stream.Close();
 

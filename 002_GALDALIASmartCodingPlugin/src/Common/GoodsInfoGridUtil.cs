@@ -221,7 +221,6 @@ namespace GALDALIA.SmartCoding.Plugin.Common
         public static List<GoodsInfo> SetCheckData(List<DataGridViewRow> dt)
         {
             var listGoodsInfo = new List<GoodsInfo>();
-            listGoodsInfo = new List<GoodsInfo>();
 
             // Any cell whose Value is null throws here, since ToString is called without a check.
             foreach (DataGridViewRow dr in dt)

@@ -62,7 +62,7 @@ namespace GALDALIA.SmartCoding.Plugin.Common
                 using (var fs = File.Open(filePath, FileMode.Create))
                 {
                     int len = 0;
-                    while ((len = stream.Read(buf, 0, 1024)) != 0)
+                    while ((len = stream.Read(buf, 0, buf.Length)) != 0)
                     {
                         fs.Write(buf, 0, len);
                     }

@@ -24,8 +24,7 @@ namespace GALDALIA.SmartCoding.Plugin.Common
                 // Output buffer is twice the input length plus 100 bytes; e.g. 50 chars gives 200
                 // bytes. Trailing zero bytes are trimmed after the GBK decode.
                 byte[] outbuff = new byte[data.Length * 2 + 100];
-                int len = 0;
-                len = data.Length;
+                int len = data.Length;
                 try
                 {
                     EncryptData(data, key, ref len, ref outbuff[0]);
